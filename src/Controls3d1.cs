@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class Controls3d1 : MonoBehaviour
+{
+    /// <summary>
+    /// Obj and rot are not read by the shown code.
+    /// </summary>
+    public GameObject Obj;
+    float rot;
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    void OnMouseDown()
+    {
+    }
+}

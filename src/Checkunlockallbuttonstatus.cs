@@ -87,6 +87,7 @@ public class Checkunlockallbuttonstatus : MonoBehaviour
 
     public void PurchaseItem(int Number)
     {
+        AdManager.instance.BuyItem(Number, false, null);
     }
     
 }

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class AllstationsContainer : MonoBehaviour
+{
+    public static string TargetDestinationName;
+}

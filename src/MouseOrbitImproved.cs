@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class MouseOrbitImproved : MonoBehaviour
+{
+    public bool IsRestrictCamera;
+}

@@ -1,0 +1,6 @@
+public enum TransformProperty
+{
+    Position,
+    Rotation,
+    Scale
+}

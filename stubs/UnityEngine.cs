@@ -55,9 +55,11 @@ namespace UnityEngine
                 foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
                 {
                     Type t = f.FieldType;
-                    if (f.GetValue(c) == null && t.IsArray)
+                    if (f.GetValue(c) != null)
+                        continue;
+                    if (t.IsArray)
                         f.SetValue(c, Array.CreateInstance(t.GetElementType(), 0));
-                    else if (f.GetValue(c) == null && t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
+                    else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
                         f.SetValue(c, Activator.CreateInstance(t));
                 }
                 if (activeSelf)

@@ -4,7 +4,7 @@ public class ThemeTriggerhandler : MonoBehaviour {
     public static ThemeTriggerhandler Obj;
     public GameObject[] AllthemeTriggers;
     // Use this for initialization
-    void Awake()
+    void Start()
     {
         Obj = this;
         // With 30 or more theme pieces, the whole trigger set is hidden. The check below still

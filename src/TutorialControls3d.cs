@@ -6,7 +6,7 @@ public class TutorialControls3d : MonoBehaviour
     public GameObject Cameratext, Geartext, Acceltext, Turntext,Deacceltext;
     public int Count;
     public Collider Mapbutton;
-    void Awake()
+    void Start()
     {
         Obj = this;
         // Resets the step count and hides every hint before the first step.
@@ -17,8 +17,7 @@ public class TutorialControls3d : MonoBehaviour
         Acceltext.SetActive(false);
         Turntext.SetActive(false);
         Deacceltext.SetActive(false);
-        // Awake order between objects is not guaranteed. If UIcontrols is not ready yet, the
-        // camera and map buttons stay enabled.
+        // Start runs after every Awake, so UIcontrols.Obj is set when the level has one.
         if (UIcontrols.Obj)
         {
             UIcontrols.Obj.Camerabtn.enabled = false;

@@ -87,13 +87,16 @@ public class LevelAndShopTests : SceneTest
     [InlineData(30, false)]
     public void ThemeTriggerhandlerHidesCollectedTriggersAndItselfOnceAllPiecesExist(int pieces, bool handlerShown)
     {
+        InstantiateThemePieces.Obj = null;
+        // The handler wakes before the theme pieces.
+        ThemeTriggerhandler handler = Add<ThemeTriggerhandler>("Theme triggers");
+        handler.AllthemeTriggers = new[] { new GameObject("tr7"), new GameObject("tr8") };
+        handler.gameObject.SetActive(true);
         InstantiateThemePieces theme = Add<InstantiateThemePieces>("Theme pieces");
         theme._Allthemecount.Add(7);
         theme._AllthemePieces.AddRange(Enumerable.Repeat<GameObject>(null, pieces));
         theme.gameObject.SetActive(true);
-        ThemeTriggerhandler handler = Add<ThemeTriggerhandler>("Theme triggers");
-        handler.AllthemeTriggers = new[] { new GameObject("tr7"), new GameObject("tr8") };
-        handler.gameObject.SetActive(true);
+        PlayLoop.Run(0.1f);
         Assert.Equal(new[] { false, true }, handler.AllthemeTriggers.Select(t => t.activeSelf));
         Assert.Equal(handlerShown, handler.gameObject.activeSelf);
     }

@@ -55,6 +55,9 @@ public class TutorialTests : SceneTest
     public void TutorialControls3dLocksTheUiButtonsThenShowsEachStep()
     {
         AllstationsContainer.TargetDestinationName = null;
+        UIcontrols.Obj = null;
+        // The tutorial wakes before the level's UI controls.
+        TutorialControls3d tutorial = ShownTutorialControls3d();
         LevelScene level = new LevelScene(100);
         UIcontrols ui = level.Controls;
         Controlsdrag gear = Add<Controlsdrag>("Gear"), accel = Add<Controlsdrag>("Accel"), turn = Add<Controlsdrag>("Turn");
@@ -62,7 +65,7 @@ public class TutorialTests : SceneTest
         level.Train._Accelarationobj = accel;
         level.Train._Turnobj = turn;
         gear.Verticaldrag = 0.7f;
-        TutorialControls3d tutorial = ShownTutorialControls3d();
+        PlayLoop.Run(0.1f);
         GameObject[] hints = { tutorial.Cameratext, tutorial.Geartext, tutorial.Acceltext, tutorial.Turntext, tutorial.Deacceltext };
         Assert.Equal("BIHAR", AllstationsContainer.TargetDestinationName);
         Assert.DoesNotContain(hints, h => h.activeSelf);
@@ -78,14 +81,5 @@ public class TutorialTests : SceneTest
         Assert.True(tutorial.Deacceltext.activeSelf && accel.IsTutorial);
         tutorial.ShowTurnnow();
         Assert.True(tutorial.Turntext.activeSelf && turn.IsTutorial);
-    }
-
-    [Fact]
-    public void TutorialControls3dLeavesTheUiButtonsOnWhenUIcontrolsIsNotReady()
-    {
-        UIcontrols ui = new LevelScene(100).Controls;
-        UIcontrols.Obj = null;
-        ShownTutorialControls3d();
-        Assert.True(ui.Camerabtn.enabled && ui.Mapbutton.GetComponent<Collider>().enabled);
     }
 }

@@ -35,9 +35,6 @@ public class Checkunlockallbuttonstatus : MonoBehaviour
                 }
             }
 
-            Color _color  = new Color();
-            _color.a = 0.5f;
-
             // 15 is the full train count, so ">=" also hides the button if extra '1' flags are
             // stored.
             if (count >= 15)

@@ -271,11 +271,6 @@ namespace UnityEngine
         }
     }
 
-    public struct Color
-    {
-        public float r, g, b, a;
-    }
-
     public static class Debug
     {
         public static void Log(object message)

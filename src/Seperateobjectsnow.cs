@@ -13,8 +13,7 @@ public class Seperateobjectsnow : MonoBehaviour
     {
         Parentobj = new GameObject();
         Parentobj.transform.position = transform.position;
-        MeshFilter[] all = new MeshFilter[gameObject.GetComponentsInChildren<MeshFilter>().Length];
-        all = GetComponentsInChildren<MeshFilter>();
+        MeshFilter[] all = GetComponentsInChildren<MeshFilter>();
         for (int i = 0; i < all.Length; i++)
         {
             Allmeshfilters.Add(all[i].mesh);

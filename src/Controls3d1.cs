@@ -3,7 +3,7 @@ using UnityEngine;
 public class Controls3d1 : MonoBehaviour
 {
     /// <summary>
-    /// Obj and rot are not read by the shown code.
+    /// Obj and rot are not read yet.
     /// </summary>
     public GameObject Obj;
     float rot;
